@@ -390,7 +390,7 @@ namespace IndexEditor
 				{
 				}
 
-				s.Loaded = b;
+				s.Loaded = ++b;
 				onLoad(s);
 			}
 
@@ -455,7 +455,7 @@ namespace IndexEditor
 				{
 				}
 
-				s.Loaded = b;
+				s.Loaded = ++b;
 				onLoad(s);
 			}
 
@@ -497,7 +497,7 @@ namespace IndexEditor
 					}
 				}
 
-				s.Loaded = c;
+				s.Loaded = ++c;
 				onLoad(s);
 			}
 
@@ -513,7 +513,7 @@ namespace IndexEditor
 		public void AddPak(string pak)
 		{
 			var zip = ZipFile.Read(pak);
-			var s = new Progress(0, zip.Entries.Count);
+			var s = new Progress(0, zip.Entries.Count(e => !e.IsDirectory));
 			int c = 0;
 			var entries =
 				from e in zip.Entries
@@ -534,7 +534,7 @@ namespace IndexEditor
 				{
 				}
 
-				s.Loaded = c;
+				s.Loaded = ++c;
 				onLoad(s);
 			}
 
