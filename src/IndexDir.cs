@@ -567,8 +567,7 @@ namespace IndexEditor
 				return _dirs.FirstOrDefault((IndexDir t) => t.Name == dirs)?.MovePath(fullpath.Substring(sep + 1));
 			}
 
-			return _dirs.FirstOrDefault((IndexDir d) => d.Name == fullpath)
-				?.MovePath(fullpath.Substring(sep + 1)) ?? this;
+			return _dirs.FirstOrDefault((IndexDir d) => d.Name == fullpath) ?? this;
 		}
 
 		/// <summary>
