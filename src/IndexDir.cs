@@ -477,23 +477,26 @@ namespace IndexEditor
 			int c = 0;
 			foreach (string pak in paks)
 			{
-				IEnumerable<ZipEntry> entries =
-					from e in ZipFile.Read(pak).Entries
-					where !e.IsDirectory && Path.GetExtension(e.FileName) == ".xdb"
-					select e;
-				foreach (ZipEntry entry in entries)
+				using (var zip = ZipFile.Read(pak))
 				{
-					try
+					IEnumerable<ZipEntry> entries =
+						from e in zip.Entries
+						where !e.IsDirectory && Path.GetExtension(e.FileName) == ".xdb"
+						select e;
+					foreach (ZipEntry entry in entries)
 					{
-						ulong val = ReadResId(entry);
-						string constType = ReadConstType(entry);
-						if (val != 0)
+						try
 						{
-							AddPath(entry.FileName, val, constType);
+							ulong val = ReadResId(entry);
+							string constType = ReadConstType(entry);
+							if (val != 0)
+							{
+								AddPath(entry.FileName, val, constType);
+							}
 						}
-					}
-					catch (Exception)
-					{
+						catch (Exception)
+						{
+						}
 					}
 				}
 
@@ -512,34 +515,36 @@ namespace IndexEditor
 		/// </summary>
 		public void AddPak(string pak)
 		{
-			var zip = ZipFile.Read(pak);
-			var s = new Progress(0, zip.Entries.Count(e => !e.IsDirectory));
-			int c = 0;
-			var entries =
-				from e in zip.Entries
-				where !e.IsDirectory
-				select e;
-			foreach (ZipEntry entry in entries)
+			using (var zip = ZipFile.Read(pak))
 			{
-				try
+				var s = new Progress(0, zip.Entries.Count(e => !e.IsDirectory));
+				int c = 0;
+				var entries =
+					from e in zip.Entries
+					where !e.IsDirectory
+					select e;
+				foreach (ZipEntry entry in entries)
 				{
-					ulong val = ReadResId(entry);
-					string constType = ReadConstType(entry);
-					if (val != 0)
+					try
 					{
-						AddPath(entry.FileName, val, constType);
+						ulong val = ReadResId(entry);
+						string constType = ReadConstType(entry);
+						if (val != 0)
+						{
+							AddPath(entry.FileName, val, constType);
+						}
 					}
-				}
-				catch (Exception)
-				{
+					catch (Exception)
+					{
+					}
+
+					s.Loaded = ++c;
+					onLoad(s);
 				}
 
-				s.Loaded = ++c;
+				s.Loaded = 0;
 				onLoad(s);
 			}
-
-			s.Loaded = 0;
-			onLoad(s);
 		}
 
 		/// <summary>
