@@ -517,12 +517,12 @@ namespace IndexEditor
 		{
 			using (var zip = ZipFile.Read(pak))
 			{
-				var s = new Progress(0, zip.Entries.Count(e => !e.IsDirectory));
-				int c = 0;
 				var entries =
 					from e in zip.Entries
 					where !e.IsDirectory
 					select e;
+				var s = new Progress(0, entries.Count());
+				int c = 0;
 				foreach (ZipEntry entry in entries)
 				{
 					try
