@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Linq;
 using Ionic.Zip;
-using Progress = IndexEditor.Progress;
 
 namespace IndexEditor
 {
@@ -100,7 +99,6 @@ namespace IndexEditor
 				ulong val = 0;
 				if (xdoc.Root != null)
 				{
-					string rootName = xdoc.Root.Name.LocalName;
 					var idEl = xdoc.Root.Element("Header")?.Element("resourceId");
 					if (idEl != null)
 					{
@@ -130,8 +128,7 @@ namespace IndexEditor
 				var xdoc = LoadXml(file);
 				if (xdoc.Root != null)
 				{
-					string rootName = xdoc.Root.Name.LocalName;
-					return rootName;
+					return xdoc.Root.Name.LocalName;
 				}
 
 				return null;
@@ -160,13 +157,12 @@ namespace IndexEditor
 				{
 					if (xdoc.Root != null)
 					{
-						string rootName = xdoc.Root.Name.LocalName;
 						var header = xdoc.Root.Element("Header");
 						// An entry without a Header counts as id 0. AddPak and AddPaks then leave
 						// it out of the tree.
 						if (header == null)
 							return 0;
-						var idEl = header?.Element("resourceId");
+						var idEl = header.Element("resourceId");
 						if (idEl != null)
 						{
 							val = Convert.ToUInt64(idEl.Value);
@@ -197,8 +193,7 @@ namespace IndexEditor
 				{
 					if (xdoc.Root != null)
 					{
-						string rootName = xdoc.Root.Name.LocalName;
-						return rootName;
+						return xdoc.Root.Name.LocalName;
 					}
 				}
 				catch (Exception exception)
@@ -227,18 +222,15 @@ namespace IndexEditor
 					// any existing content.
 					if (header == null)
 					{
-						var respIdEl = new XElement("resourceId", resId);
-						xdoc.Root.AddFirst(new XElement("Header", respIdEl));
+						xdoc.Root.AddFirst(new XElement("Header", new XElement("resourceId", resId)));
 					}
 					else if (header.Element("resourceId") == null)
 					{
-						var respIdEl = new XElement("resourceId", resId);
-						header.Add(respIdEl);
+						header.Add(new XElement("resourceId", resId));
 					}
 					else
 					{
-						var respIdEl = header.Element("resourceId");
-						if (respIdEl != null) respIdEl.Value = Convert.ToString(resId);
+						header.Element("resourceId").Value = Convert.ToString(resId);
 					}
 
 					// The document is serialized with four-space indentation and without a
@@ -569,10 +561,10 @@ namespace IndexEditor
 			if (sep > 0)
 			{
 				string dirs = fullpath.Substring(0, sep);
-				return _dirs.FirstOrDefault((IndexDir t) => t.Name == dirs)?.MovePath(fullpath.Substring(sep + 1));
+				return _dirs.FirstOrDefault(t => t.Name == dirs)?.MovePath(fullpath.Substring(sep + 1));
 			}
 
-			return _dirs.FirstOrDefault((IndexDir d) => d.Name == fullpath) ?? this;
+			return _dirs.FirstOrDefault(d => d.Name == fullpath) ?? this;
 		}
 
 		/// <summary>
@@ -667,9 +659,9 @@ namespace IndexEditor
 
 			dirs.Sort((x, y) => string.Compare(x, y, StringComparison.Ordinal));
 			var list = new List<string>();
-			list.AddRange(dirs.ToArray());
+			list.AddRange(dirs);
 
-			list.AddRange(items.ToArray());
+			list.AddRange(items);
 			items.Clear();
 			dirs.Clear();
 			return list;
@@ -682,7 +674,7 @@ namespace IndexEditor
 		/// </summary>
 		public void GetAll(List<string> outList, string path = "")
 		{
-			outList.AddRange(_items.Select((Item item) =>
+			outList.AddRange(_items.Select(item =>
 				item.ResId + "\t" + path + Name + "/" + item.Name + "\t" + item.ConstructorType));
 
 			foreach (IndexDir d in _dirs)
