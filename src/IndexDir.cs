@@ -367,29 +367,29 @@ namespace IndexEditor
 				paths[i] = paths[i].Replace('\\', '/');
 			}
 
-			var s = new Progress(0, paths.Count);
-			int b = 0;
-			foreach (var i in paths)
+			var progress = new Progress(0, paths.Count);
+			int loaded = 0;
+			foreach (var file in paths)
 			{
-				var str = i.Substring(path.Length);
+				var key = file.Substring(path.Length);
 				try
 				{
-					ulong val = ReadResId(i);
-					string constType = ReadConstType(i);
-					AddPath(str, val, constType);
+					ulong resId = ReadResId(file);
+					string constType = ReadConstType(file);
+					AddPath(key, resId, constType);
 				}
 				catch (Exception)
 				{
 				}
 
-				s.Loaded = ++b;
-				onLoad(s);
+				progress.Loaded = ++loaded;
+				onLoad(progress);
 			}
 
 			// Loaded is set back to 0 after the loop, so listeners see a final event for each
 			// load.
-			s.Loaded = 0;
-			onLoad(s);
+			progress.Loaded = 0;
+			onLoad(progress);
 		}
 
 		/// <summary>
@@ -403,13 +403,13 @@ namespace IndexEditor
 				fnames[i] = fnames[i].Replace('\\', '/');
 			}
 
-			foreach (string i in fnames)
+			foreach (string file in fnames)
 			{
 				try
 				{
-					ulong val = ReadResId(i);
-					string constType = ReadConstType(i);
-					AddPath(Path.GetFileName(i), val, constType);
+					ulong resId = ReadResId(file);
+					string constType = ReadConstType(file);
+					AddPath(Path.GetFileName(file), resId, constType);
 				}
 				catch (Exception)
 				{
@@ -432,27 +432,27 @@ namespace IndexEditor
 				paths[i] = paths[i].Replace('\\', '/');
 			}
 
-			var s = new Progress(0, paths.Count);
-			int b = 0;
-			foreach (var i in paths)
+			var progress = new Progress(0, paths.Count);
+			int loaded = 0;
+			foreach (var file in paths)
 			{
-				var str = i.Substring(Path.GetDirectoryName(path).Length + 1);
+				var key = file.Substring(Path.GetDirectoryName(path).Length + 1);
 				try
 				{
-					ulong val = ReadResId(i);
-					string constType = ReadConstType(i);
-					AddPath(str, val, constType);
+					ulong resId = ReadResId(file);
+					string constType = ReadConstType(file);
+					AddPath(key, resId, constType);
 				}
 				catch (Exception)
 				{
 				}
 
-				s.Loaded = ++b;
-				onLoad(s);
+				progress.Loaded = ++loaded;
+				onLoad(progress);
 			}
 
-			s.Loaded = 0;
-			onLoad(s);
+			progress.Loaded = 0;
+			onLoad(progress);
 		}
 
 		/// <summary>
@@ -465,8 +465,8 @@ namespace IndexEditor
 			var paks = Directory
 				.GetFiles(path, "*.pak", SearchOption.AllDirectories)
 				.ToList();
-			var s = new Progress(0, paks.Count);
-			int c = 0;
+			var progress = new Progress(0, paks.Count);
+			int loaded = 0;
 			foreach (string pak in paks)
 			{
 				using (var zip = ZipFile.Read(pak))
@@ -479,11 +479,11 @@ namespace IndexEditor
 					{
 						try
 						{
-							ulong val = ReadResId(entry);
+							ulong resId = ReadResId(entry);
 							string constType = ReadConstType(entry);
-							if (val != 0)
+							if (resId != 0)
 							{
-								AddPath(entry.FileName, val, constType);
+								AddPath(entry.FileName, resId, constType);
 							}
 						}
 						catch (Exception)
@@ -492,12 +492,12 @@ namespace IndexEditor
 					}
 				}
 
-				s.Loaded = ++c;
-				onLoad(s);
+				progress.Loaded = ++loaded;
+				onLoad(progress);
 			}
 
-			s.Loaded = 0;
-			onLoad(s);
+			progress.Loaded = 0;
+			onLoad(progress);
 		}
 
 		/// <summary>
@@ -513,29 +513,29 @@ namespace IndexEditor
 					from e in zip.Entries
 					where !e.IsDirectory
 					select e;
-				var s = new Progress(0, entries.Count());
-				int c = 0;
+				var progress = new Progress(0, entries.Count());
+				int loaded = 0;
 				foreach (ZipEntry entry in entries)
 				{
 					try
 					{
-						ulong val = ReadResId(entry);
+						ulong resId = ReadResId(entry);
 						string constType = ReadConstType(entry);
-						if (val != 0)
+						if (resId != 0)
 						{
-							AddPath(entry.FileName, val, constType);
+							AddPath(entry.FileName, resId, constType);
 						}
 					}
 					catch (Exception)
 					{
 					}
 
-					s.Loaded = ++c;
-					onLoad(s);
+					progress.Loaded = ++loaded;
+					onLoad(progress);
 				}
 
-				s.Loaded = 0;
-				onLoad(s);
+				progress.Loaded = 0;
+				onLoad(progress);
 			}
 		}
 
@@ -560,8 +560,8 @@ namespace IndexEditor
 
 			if (sep > 0)
 			{
-				string dirs = fullpath.Substring(0, sep);
-				return _dirs.FirstOrDefault(t => t.Name == dirs)?.MovePath(fullpath.Substring(sep + 1));
+				string dirName = fullpath.Substring(0, sep);
+				return _dirs.FirstOrDefault(t => t.Name == dirName)?.MovePath(fullpath.Substring(sep + 1));
 			}
 
 			return _dirs.FirstOrDefault(d => d.Name == fullpath) ?? this;
@@ -584,9 +584,9 @@ namespace IndexEditor
 
 			if (sep > 0)
 			{
-				var dirs = fullpath.Substring(0, sep);
+				var dirName = fullpath.Substring(0, sep);
 				var exists = false;
-				foreach (var d in _dirs.Where(d => d.Name == dirs))
+				foreach (var d in _dirs.Where(d => d.Name == dirName))
 				{
 					d.AddPath(fullpath.Substring(sep + 1), resId, ConstType);
 					exists = true;
@@ -596,7 +596,7 @@ namespace IndexEditor
 				{
 					// Parent is set before the recursive call, so GetPath works throughout the new
 					// subtree.
-					var dir = new IndexDir(dirs) {Parent = this};
+					var dir = new IndexDir(dirName) {Parent = this};
 
 					dir.AddPath(fullpath.Substring(sep + 1), resId, ConstType);
 					_dirs.Add(dir);
@@ -623,9 +623,9 @@ namespace IndexEditor
 
 			if (sep > 0)
 			{
-				var dirs = fullpath.Substring(0, sep);
+				var dirName = fullpath.Substring(0, sep);
 				var exists = false;
-				foreach (var d in _dirs.Where(d => d.Name == dirs))
+				foreach (var d in _dirs.Where(d => d.Name == dirName))
 				{
 					d.AddDir(fullpath.Substring(sep + 1));
 					exists = true;
@@ -633,7 +633,7 @@ namespace IndexEditor
 
 				if (!exists)
 				{
-					var dir = new IndexDir(dirs);
+					var dir = new IndexDir(dirName);
 					dir.Parent = this;
 					dir.AddDir(fullpath.Substring(sep + 1));
 					_dirs.Add(dir);
